@@ -473,7 +473,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			var objIdFactory = loadingServices.m_objIdFactory;
 			// This unit-of-work service is handed to sequences built during loading. It is
-			// separate from the one the property getters use.
+			// the cache's own, the one the property getters use.
 			var suppressSave = loadingServices.m_uowService;
 
 			XElement tempProp;

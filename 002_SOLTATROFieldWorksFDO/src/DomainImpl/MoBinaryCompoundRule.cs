@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 
 

@@ -9,7 +9,6 @@ using SOLTATRO.FieldWorks.Common.COMInterfaces;
 using SOLTATRO.FieldWorks.FDO;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
 using SOLTATRO.CoreImpl;
-using SOLTATRO.FieldWorks.FDO.DomainServices;
 using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl

@@ -2079,4 +2079,92 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 		}
 	}
 	#endregion MoInflClassRepository
+
+	#region CmFolderRepository
+	/// <summary>
+	/// Repository of CmFolder objects.
+	/// </summary>
+	internal class CmFolderRepository : FdoRepositoryBase<ICmFolder>, ICmFolderRepository
+	{
+		/// <summary />
+		internal CmFolderRepository(FdoCache cache, IDataReader dataReader)
+			: base(cache, dataReader)
+		{
+		}
+
+		/// <summary>
+		/// Data Access class ID for CmFolder
+		/// </summary>
+		protected override int ClassId
+		{
+			get { return 2; }
+		}
+	}
+	#endregion CmFolderRepository
+
+	#region CmPossibilityRepository
+	/// <summary>
+	/// Repository of CmPossibility objects.
+	/// </summary>
+	internal class CmPossibilityRepository : FdoRepositoryBase<ICmPossibility>, ICmPossibilityRepository
+	{
+		/// <summary />
+		internal CmPossibilityRepository(FdoCache cache, IDataReader dataReader)
+			: base(cache, dataReader)
+		{
+		}
+
+		/// <summary>
+		/// Data Access class ID for CmPossibility
+		/// </summary>
+		protected override int ClassId
+		{
+			get { return 7; }
+		}
+	}
+	#endregion CmPossibilityRepository
+
+	#region PhFeatureConstraintRepository
+	/// <summary>
+	/// Repository of PhFeatureConstraint objects.
+	/// </summary>
+	internal class PhFeatureConstraintRepository : FdoRepositoryBase<IPhFeatureConstraint>, IPhFeatureConstraintRepository
+	{
+		/// <summary />
+		internal PhFeatureConstraintRepository(FdoCache cache, IDataReader dataReader)
+			: base(cache, dataReader)
+		{
+		}
+
+		/// <summary>
+		/// Data Access class ID for PhFeatureConstraint
+		/// </summary>
+		protected override int ClassId
+		{
+			get { return 5096; }
+		}
+	}
+	#endregion PhFeatureConstraintRepository
+
+	#region MoInflAffixSlotAppRepository
+	/// <summary>
+	/// Repository of MoInflAffixSlotApp objects.
+	/// </summary>
+	internal class MoInflAffixSlotAppRepository : FdoRepositoryBase<IMoInflAffixSlotApp>, IMoInflAffixSlotAppRepository
+	{
+		/// <summary />
+		internal MoInflAffixSlotAppRepository(FdoCache cache, IDataReader dataReader)
+			: base(cache, dataReader)
+		{
+		}
+
+		/// <summary>
+		/// Data Access class ID for MoInflAffixSlotApp
+		/// </summary>
+		protected override int ClassId
+		{
+			get { return 5075; }
+		}
+	}
+	#endregion MoInflAffixSlotAppRepository
 }
