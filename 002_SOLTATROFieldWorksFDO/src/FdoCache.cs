@@ -40,7 +40,49 @@ namespace SOLTATRO.FieldWorks.FDO
 			return new FdoCache(analysisWs, vernacularWs);
 		}
 
+		/// <summary>
+		/// Open a project saved by Save into a new cache. Each object is rebuilt from its rt
+		/// element; once all are loaded, each turns its references into objects and counts itself
+		/// with their targets, so a reference may name an object that stands later in the file.
+		/// </summary>
+		public static FdoCache OpenCache(string path)
+		{
+			var root = XDocument.Load(path, LoadOptions.PreserveWhitespace).Root;
+			var cache = new FdoCache(root.Attribute("analysisWs").Value, root.Attribute("vernacularWs").Value);
+			var loadingServices = new LoadingServices(cache);
+			var loaded = new List<CmObject>();
+			foreach (var rt in root.Elements("rt"))
+			{
+				var obj = CmObject.CreateFromXml(cache, rt, cache.DataStore.GetNextRealHvo(), loadingServices);
+				cache.DataStore.Add(obj);
+				loaded.Add(obj);
+			}
+			foreach (var obj in loaded)
+				obj.RestoreIncomingRefsOnOutgoingRefs();
+			return cache;
+		}
+
 		#endregion Construction
+
+		/// <summary>
+		/// Save every object of the project to one XML file, an rt element a line.
+		/// </summary>
+		public void Save(string path)
+		{
+			using (var writer = XmlWriter.Create(path))
+			{
+				writer.WriteStartElement("languageproject");
+				writer.WriteAttributeString("analysisWs", WritingSystemFactory.GetStrFromWs(DefaultAnalWs));
+				writer.WriteAttributeString("vernacularWs", WritingSystemFactory.GetStrFromWs(DefaultVernWs));
+				foreach (var obj in DataStore.AllObjects.Cast<CmObject>())
+				{
+					writer.WriteWhitespace("\n");
+					obj.ToXml(writer);
+				}
+				writer.WriteWhitespace("\n");
+				writer.WriteEndElement();
+			}
+		}
 
 		#region Properties
 
