@@ -121,5 +121,58 @@ namespace SOLTATRO.FieldWorks.Tests
 					break;
 			}
 		}
+	
+		public static IEnumerable<object[]> ObjectProperties()
+		{
+			return ModelProperties().Where(pair => (int)Property((string)pair[0], (string)pair[1]).PropertyType >= (int)CellarPropertyType.OwningAtomic);
+		}
+
+		private static ModelPropertyAttribute Property(string className, string propertyName)
+		{
+			return typeof(CmObject).Assembly.GetType("SOLTATRO.FieldWorks.FDO.DomainImpl." + className)
+				.GetProperty(propertyName).GetCustomAttribute<ModelPropertyAttribute>();
+		}
+
+		[Theory]
+		[MemberData(nameof(ObjectProperties))]
+		public void DeletedOrReplacedValuesLeaveTheProperty(string className, string propertyName)
+		{
+			var obj = Internal(Live(className));
+			var model = Property(className, propertyName);
+			int flid = model.Flid;
+			bool owning = model.PropertyType == CellarPropertyType.OwningAtomic || model.PropertyType == CellarPropertyType.OwningCollection
+				|| model.PropertyType == CellarPropertyType.OwningSequence;
+			bool atomic = model.PropertyType == CellarPropertyType.OwningAtomic || model.PropertyType == CellarPropertyType.ReferenceAtomic;
+			var first = Value(model, !atomic || !owning);
+			var second = Value(model, true);
+			if (atomic)
+				obj.SetProperty(flid, first, true);
+			else
+				obj.SetProperty(flid, new[] { first.Guid, second.Guid }, true);
+			var replacement = Value(model, true);
+			if (owning)
+			{
+				Assert.Equal(flid, first.OwningFlid);
+				Internal(first).DeleteObject();
+			}
+			else
+			{
+				Internal(first).ReplaceIncomingReferences(replacement);
+			}
+			var expected = owning ? new[] { second } : new[] { replacement, second };
+			if (model.PropertyType == CellarPropertyType.OwningAtomic)
+				Assert.Equal(FdoCache.kNullHvo, obj.GetObjectProperty(flid));
+			else if (model.PropertyType == CellarPropertyType.ReferenceAtomic)
+				Assert.Equal(replacement.Hvo, obj.GetObjectProperty(flid));
+			else
+				Assert.Equal(expected, obj.GetVectorProperty(flid));
+			if (owning)
+				return;
+			Internal(replacement).DeleteObject();
+			if (atomic)
+				Assert.Equal(FdoCache.kNullHvo, obj.GetObjectProperty(flid));
+			else
+				Assert.Equal(new[] { second }, obj.GetVectorProperty(flid));
+		}
 	}
 }
