@@ -48,7 +48,7 @@ namespace SOLTATRO.FieldWorks.Tests
 		/// Set every property of the object: targets are made after it, so they stand later in the
 		/// file; vectors get two objects.
 		/// </summary>
-		internal static void SetEveryProperty(ICmObject obj, Func<string, bool, ICmObject> make)
+		internal static void SetEveryProperty(ICmObject obj, Func<string, bool, ICmObject> make, int round = 1)
 		{
 			var cache = obj.Cache;
 			foreach (var property in ModelProperties(obj))
@@ -58,22 +58,22 @@ namespace SOLTATRO.FieldWorks.Tests
 				switch (model.PropertyType)
 				{
 					case CellarPropertyType.Boolean:
-						Internal(obj).SetProperty(model.Flid, true, true);
+						Internal(obj).SetProperty(model.Flid, round % 2 == 1, true);
 						break;
 					case CellarPropertyType.Integer:
-						Internal(obj).SetProperty(model.Flid, model.Flid % 7 + 1, true);
+						Internal(obj).SetProperty(model.Flid, model.Flid % 7 + round, true);
 						break;
 					case CellarPropertyType.Unicode:
-						Internal(obj).SetProperty(model.Flid, "Text " + model.Flid, true);
+						Internal(obj).SetProperty(model.Flid, "Text " + model.Flid + "." + round, true);
 						break;
 					case CellarPropertyType.BigString:
-						Internal(obj).SetProperty(model.Flid, cache.TsStrFactory.MakeString("Big " + model.Flid, cache.DefaultVernWs), true);
+						Internal(obj).SetProperty(model.Flid, cache.TsStrFactory.MakeString("Big " + model.Flid + "." + round, cache.DefaultVernWs), true);
 						break;
 					case CellarPropertyType.MultiUnicode:
 					case CellarPropertyType.MultiBigString:
 						var multi = Internal(obj).GetITsMultiStringProperty(model.Flid);
-						multi.set_String(cache.DefaultAnalWs, cache.TsStrFactory.MakeString("en " + model.Flid, cache.DefaultAnalWs));
-						multi.set_String(cache.DefaultVernWs, cache.TsStrFactory.MakeString("fr " + model.Flid, cache.DefaultVernWs));
+						multi.set_String(cache.DefaultAnalWs, cache.TsStrFactory.MakeString("en " + model.Flid + "." + round, cache.DefaultAnalWs));
+						multi.set_String(cache.DefaultVernWs, cache.TsStrFactory.MakeString("fr " + model.Flid + "." + round, cache.DefaultVernWs));
 						break;
 					case CellarPropertyType.OwningAtomic:
 						Internal(obj).SetProperty(model.Flid, make(signature, false), true);

@@ -31,11 +31,13 @@ namespace SOLTATRO.FieldWorks.Tests
 		public void EveryPropertyChangeOfEveryClassIsUndoneAndRedone()
 		{
 			var objects = FdoPersistenceTests.FirstCommitClasses.Select(Live).ToArray();
+			foreach (var obj in objects)
+				FdoPersistenceTests.SetEveryProperty(obj, (name, live) => live ? Live(name) : Create(name));
 			var before = FdoPersistenceTests.Describe(m_cache);
 			Task(() =>
 			{
 				foreach (var obj in objects)
-					FdoPersistenceTests.SetEveryProperty(obj, (name, live) => live ? Live(name) : Create(name));
+					FdoPersistenceTests.SetEveryProperty(obj, (name, live) => live ? Live(name) : Create(name), 2);
 			});
 			var after = FdoPersistenceTests.Describe(m_cache);
 
@@ -157,11 +159,14 @@ namespace SOLTATRO.FieldWorks.Tests
 			overlay.PossItemsRC.Add(location);
 			var otherLocation = Live<ICmLocation>();
 			overlay.PossItemsRC.Add(otherLocation);
+			var outgoing = Live<IPhPhonRuleFeat>();
+			outgoing.ItemRA = otherLocation;
 
 			Task(() =>
 			{
 				Internal(rule).DeleteObject();
 				Internal(location).DeleteObject();
+				Internal(outgoing).DeleteObject();
 			});
 			UnitOfWork.Undo();
 			var restored = (IMoEndoCompound)Current(rule);
@@ -174,12 +179,14 @@ namespace SOLTATRO.FieldWorks.Tests
 			var restoredLocation = Current(location);
 			Assert.Equal(new[] { restoredLocation, otherLocation }, overlay.PossItemsRC);
 			Assert.Equal(new ICmObject[] { overlay }, Referrers(restoredLocation));
+			Assert.Equal(new[] { overlay, Current(outgoing) }, Referrers(otherLocation));
 
 			UnitOfWork.Redo();
 			Assert.Equal(-2, restored.Hvo);
 			Assert.Null(feature.ItemRA);
 			Assert.Null(toMsa.ItemRA);
 			Assert.Equal(new[] { otherLocation }, overlay.PossItemsRC);
+			Assert.Equal(new ICmObject[] { overlay }, Referrers(otherLocation));
 			Assert.Empty(m_cache.ServiceLocator.GetInstance<IMoStemMsaRepository>().AllInstances());
 		}
 

@@ -1,3 +1,5 @@
+// The string and writing-system interfaces the data layer uses, with their small implementations:
+// a string is one text in one writing system; writing systems are identifiers such as "en" with handles.
 using System.Collections.Generic;
 
 namespace SOLTATRO.FieldWorks.Common.COMInterfaces
@@ -89,12 +91,6 @@ namespace SOLTATRO.FieldWorks.Common.COMInterfaces
 		public override int GetHashCode()
 		{
 			return Text.GetHashCode() ^ WritingSystem;
-		}
-
-		/// <summary />
-		public override string ToString()
-		{
-			return Text;
 		}
 	}
 	#endregion TsString

@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.Common.COMInterfaces;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
-using SOLTATRO.FieldWorks.FDO.Infrastructure.Impl;
 using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl

@@ -74,12 +74,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		}
 
 		/// <summary />
-		public bool Contains(T item)
-		{
-			return Items.Contains(item);
-		}
-
-		/// <summary />
 		public IEnumerator<T> GetEnumerator()
 		{
 			return Items.GetEnumerator();

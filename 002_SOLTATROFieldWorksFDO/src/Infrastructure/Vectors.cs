@@ -30,9 +30,6 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure
 
 		/// <summary>Remove the object; an owned one is deleted.</summary>
 		bool Remove(T item);
-
-		/// <summary>Whether the object is held.</summary>
-		bool Contains(T item);
 	}
 
 	/// <summary>

@@ -118,10 +118,15 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 
 		#region Recording
 
-		private void Record(ChangeKind kind, ICmObject obj, int flid, object oldValue, object newValue)
+		private void Record(Change change)
 		{
 			if (m_task != null)
-				m_task.Add(new Change { Kind = kind, Guid = obj.Guid, Hvo = obj.Hvo, Flid = flid, OldValue = oldValue, NewValue = newValue });
+				m_task.Add(change);
+		}
+
+		private void Record(ChangeKind kind, ICmObject obj, int flid, object oldValue, object newValue)
+		{
+			Record(new Change { Kind = kind, Guid = obj.Guid, Hvo = obj.Hvo, Flid = flid, OldValue = oldValue, NewValue = newValue });
 		}
 
 		/// <summary />
@@ -133,8 +138,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 		/// <summary />
 		public void RegisterObjectAsDeleted(ICmObject deletedObject, string xml)
 		{
-			if (m_task != null)
-				m_task.Add(new Change { Kind = ChangeKind.Deleted, Guid = deletedObject.Guid, Hvo = deletedObject.Hvo, Xml = xml });
+			Record(new Change { Kind = ChangeKind.Deleted, Guid = deletedObject.Guid, Hvo = deletedObject.Hvo, Xml = xml });
 		}
 
 		/// <summary />
@@ -164,8 +168,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 		/// <summary />
 		public void RegisterObjectAsModified(ICmObject dirtball, int flid, int ws, ITsString originalValue, ITsString newValue)
 		{
-			if (m_task != null)
-				m_task.Add(new Change { Kind = ChangeKind.MultiString, Guid = dirtball.Guid, Flid = flid, Ws = ws, OldValue = originalValue, NewValue = newValue });
+			Record(new Change { Kind = ChangeKind.MultiString, Guid = dirtball.Guid, Flid = flid, Ws = ws, OldValue = originalValue, NewValue = newValue });
 		}
 
 		/// <summary />
