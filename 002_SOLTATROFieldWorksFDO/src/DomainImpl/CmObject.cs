@@ -43,6 +43,13 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			.Where(type => type.GetCustomAttribute<ModelClassAttribute>() != null)
 			.ToDictionary(type => type.Name);
 
+		/// <summary>The flids of the owning atomic properties (a flid belongs to one class).</summary>
+		private static readonly HashSet<int> s_owningAtomicFlids = new HashSet<int>(s_modelClasses.Values
+			.SelectMany(type => type.GetProperties())
+			.Select(property => property.GetCustomAttribute<ModelPropertyAttribute>())
+			.Where(attribute => attribute != null && attribute.PropertyType == CellarPropertyType.OwningAtomic)
+			.Select(attribute => attribute.Flid));
+
 		#endregion Data members
 
 		#region Constructors
@@ -170,8 +177,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			get
 			{
-				lock (SyncRoot)
-					return m_incomingRefs.Select(source => source.Referrer).ToArray();
+				return IncomingRefSources().Select(source => source.Referrer).ToArray();
 			}
 		}
 
@@ -212,9 +218,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary />
 		public void SetOwner(ICmObject owner, int owningFlid, int ord)
 		{
-			var oldOwner = (CmObject)Owner;
-			if (oldOwner != null && oldOwner.HoldsOwnee(m_owningFlid, this))
-				oldOwner.RemoveOwnee(m_owningFlid, this);
+			LeaveOwner();
 			SetOwnerDirect(owner, owningFlid);
 		}
 
@@ -231,16 +235,19 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		}
 
 		/// <summary>
-		/// Whether this object's owning property flid still holds the ownee.
+		/// The owner drops this object if its owning property still holds it (an owning setter
+		/// that replaces or clears the value has dropped it already).
 		/// </summary>
-		private bool HoldsOwnee(int flid, ICmObject ownee)
+		private void LeaveOwner()
 		{
-			var property = GetType().GetProperties()
-				.Select(info => info.GetCustomAttribute<ModelPropertyAttribute>())
-				.First(attribute => attribute != null && attribute.Flid == flid);
-			if (property.PropertyType == CellarPropertyType.OwningAtomic)
-				return GetObjectPropertyInternal(flid) == ownee.Hvo;
-			return GetObjIndexInternal(flid, ownee.Hvo) >= 0;
+			var owner = (CmObject)Owner;
+			if (owner == null)
+				return;
+			bool held = s_owningAtomicFlids.Contains(m_owningFlid)
+				? owner.GetObjectPropertyInternal(m_owningFlid) == Hvo
+				: owner.GetObjIndexInternal(m_owningFlid, Hvo) >= 0;
+			if (held)
+				owner.RemoveOwnee(m_owningFlid, this);
 		}
 
 		/// <summary>
@@ -251,14 +258,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		public void DeleteObject()
 		{
 			string xml = ToXmlString();
-			var owner = (CmObject)Owner;
-			if (owner != null && owner.HoldsOwnee(m_owningFlid, this))
-				owner.RemoveOwnee(m_owningFlid, this);
+			LeaveOwner();
 			DeleteObjectBasics();
-			IReferenceSource[] sources;
-			lock (SyncRoot)
-				sources = m_incomingRefs.ToArray();
-			foreach (var source in sources)
+			foreach (var source in IncomingRefSources())
 				source.RemoveAReference(this);
 			lock (SyncRoot)
 				m_incomingRefs.Clear();
@@ -278,11 +280,15 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary />
 		public void ReplaceIncomingReferences(ICmObject replacement)
 		{
-			IReferenceSource[] sources;
-			lock (SyncRoot)
-				sources = m_incomingRefs.ToArray();
-			foreach (var source in sources)
+			foreach (var source in IncomingRefSources())
 				source.ReplaceAReference(this, replacement);
+		}
+
+		/// <summary>A copy of the incoming references, one entry per reference.</summary>
+		private IReferenceSource[] IncomingRefSources()
+		{
+			lock (SyncRoot)
+				return m_incomingRefs.ToArray();
 		}
 
 		/// <summary />

@@ -196,7 +196,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		/// Make the vector hold the new list.
 		/// </summary>
-		protected void Update(List<T> newItems)
+		private void Update(List<T> newItems)
 		{
 			if (HoldsOnce)
 				newItems = newItems.Distinct().ToList();
@@ -389,9 +389,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary />
 		public void RemoveAReference(ICmObject target)
 		{
-			var items = Items;
-			items.Remove((T)target);
-			Update(items);
+			Remove((T)target);
 		}
 
 		/// <summary />
