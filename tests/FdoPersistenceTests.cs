@@ -91,7 +91,8 @@ namespace SOLTATRO.FieldWorks.Tests
 		}
 
 		/// <summary>
-		/// Every object of the cache with its owner and the values of its properties, by guid.
+		/// Every object of the cache with its owner, the values of its properties and the objects
+		/// that refer to it, by guid.
 		/// </summary>
 		internal static Dictionary<Guid, string> Describe(FdoCache cache)
 		{
@@ -119,7 +120,8 @@ namespace SOLTATRO.FieldWorks.Tests
 			};
 			return cache.DataStore.AllObjects.Cast<CmObject>()
 				.ToDictionary(obj => obj.Guid, obj => obj.ClassName + " owner " + (obj.Owner == null ? "" : obj.Owner.Guid + "/" + obj.OwningFlid)
-					+ string.Concat(ModelProperties(obj).Select(property => "\n" + property.Name + "=" + value(property.GetValue(obj)))));
+					+ string.Concat(ModelProperties(obj).Select(property => "\n" + property.Name + "=" + value(property.GetValue(obj))))
+					+ "\nreferrers=" + string.Join(",", obj.ReferringObjects.Select(referrer => referrer.Guid).OrderBy(guid => guid)));
 		}
 
 		[Fact]

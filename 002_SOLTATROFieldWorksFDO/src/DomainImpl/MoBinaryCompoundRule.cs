@@ -465,23 +465,20 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			if (m_LeftMsaOA != null)
 			{
-				// An id must be turned into its object before the back reference can be added to
-				// it.
+				// An owned object is only turned from its id into the live object; its owner adds no
+				// incoming reference to it.
 				if (m_LeftMsaOA is ICmObjectId)
 					m_LeftMsaOA = (IMoStemMsa)ConvertIdToObject((ICmObjectId)m_LeftMsaOA);
-				((ICmObjectInternal)m_LeftMsaOA).AddIncomingRef(this);
 			}
 			if (m_RightMsaOA != null)
 			{
 				if (m_RightMsaOA is ICmObjectId)
 					m_RightMsaOA = (IMoStemMsa)ConvertIdToObject((ICmObjectId)m_RightMsaOA);
-				((ICmObjectInternal)m_RightMsaOA).AddIncomingRef(this);
 			}
 			if (m_LinkerOA != null)
 			{
 				if (m_LinkerOA is ICmObjectId)
 					m_LinkerOA = (IMoAffixForm)ConvertIdToObject((ICmObjectId)m_LinkerOA);
-				((ICmObjectInternal)m_LinkerOA).AddIncomingRef(this);
 			}
 
 			base.RestoreIncomingRefsOnOutgoingRefsInternal();

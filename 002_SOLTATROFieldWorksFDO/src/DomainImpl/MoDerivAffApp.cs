@@ -500,7 +500,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				if (m_OutputMsaOA is ICmObjectId)
 					m_OutputMsaOA = (IMoDerivStepMsa)ConvertIdToObject((ICmObjectId)m_OutputMsaOA);
-				((ICmObjectInternal)m_OutputMsaOA).AddIncomingRef(this);
 			}
 			base.RestoreIncomingRefsOnOutgoingRefsInternal();
 		}

@@ -331,7 +331,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				if (m_OverridingMsaOA is ICmObjectId)
 					m_OverridingMsaOA = (IMoStemMsa)ConvertIdToObject((ICmObjectId)m_OverridingMsaOA);
-				((ICmObjectInternal)m_OverridingMsaOA).AddIncomingRef(this);
 			}
 
 			base.RestoreIncomingRefsOnOutgoingRefsInternal();

@@ -255,7 +255,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				if (m_ToMsaOA is ICmObjectId)
 					m_ToMsaOA = (IMoStemMsa)ConvertIdToObject((ICmObjectId)m_ToMsaOA);
-				((ICmObjectInternal)m_ToMsaOA).AddIncomingRef(this);
 			}
 
 			base.RestoreIncomingRefsOnOutgoingRefsInternal();

@@ -456,17 +456,15 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			if (m_PageLayoutOA != null)
 			{
-				// The id must be resolved before AddIncomingRef, because the call needs a live
-				// object.
+				// An owned object is only turned from its id into the live object; its owner adds no
+				// incoming reference to it.
 				if (m_PageLayoutOA is ICmObjectId)
 					m_PageLayoutOA = (IPubPageLayout)ConvertIdToObject((ICmObjectId)m_PageLayoutOA);
-				((ICmObjectInternal)m_PageLayoutOA).AddIncomingRef(this);
 			}
 			if (m_HFSetOA != null)
 			{
 				if (m_HFSetOA is ICmObjectId)
 					m_HFSetOA = (IPubHFSet)ConvertIdToObject((ICmObjectId)m_HFSetOA);
-				((ICmObjectInternal)m_HFSetOA).AddIncomingRef(this);
 			}
 			base.RestoreIncomingRefsOnOutgoingRefsInternal();
 		}

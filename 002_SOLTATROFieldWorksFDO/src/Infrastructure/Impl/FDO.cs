@@ -1,4 +1,5 @@
 using System.Linq;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 {
@@ -1108,7 +1109,8 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 	{
 		/// <summary>
 		/// Holds the one Scripture object after the first successful lookup. It stays null while
-		/// the store holds none. Only the Singleton getter writes it, and it is never reset.
+		/// the store holds none. Only the Singleton getter writes it, and it is looked up again
+		/// once the object is deleted.
 		/// </summary>
 		private IScripture m_cachedSingleton;
 
@@ -1139,14 +1141,13 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 			// comes first from AllInstances, and keep returning that one.
 			get
 			{
-				// The lookup runs only while nothing is remembered. If the project has no
+				// The lookup runs only while nothing live is remembered. If the project has no
 				// Scripture object, FirstOrDefault yields null, nothing is stored, and every later
 				// call scans AllInstances again until one exists.
-				if (m_cachedSingleton == null)
+				if (m_cachedSingleton == null || m_cachedSingleton.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					m_cachedSingleton = AllInstances().FirstOrDefault();
 				// Once an instance has been found it is returned on every later call without
-				// checking the store again. An object removed after the first successful call
-				// would still be returned here.
+				// checking the store again, until it is deleted or its creation is undone.
 				return m_cachedSingleton;
 			}
 		}
@@ -1185,7 +1186,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 	{
 		/// <summary>
 		/// Holds the one ScrRefSystem object after the first successful lookup. It stays null while
-		/// the store holds none, and it is never reset.
+		/// the store holds none, and is looked up again once the object is deleted.
 		/// </summary>
 		private IScrRefSystem m_cachedSingleton;
 
@@ -1217,10 +1218,10 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 			{
 				// A null result is not remembered, so an empty store is scanned again on each call
 				// until an instance appears.
-				if (m_cachedSingleton == null)
+				if (m_cachedSingleton == null || m_cachedSingleton.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					m_cachedSingleton = AllInstances().FirstOrDefault();
 				// After the first hit the remembered instance is returned without rechecking the
-				// store, even if the object was later removed.
+				// store, until the object is deleted.
 				return m_cachedSingleton;
 			}
 		}
@@ -1455,7 +1456,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 	{
 		/// <summary>
 		/// Holds the one RnResearchNbk object after the first successful lookup. It stays null
-		/// while none exists, and it is never cleared.
+		/// while none exists, and is looked up again once the object is deleted.
 		/// </summary>
 		private IRnResearchNbk m_cachedSingleton;
 
@@ -1486,9 +1487,10 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 			{
 				// The scan repeats on every call while FirstOrDefault keeps finding nothing,
 				// because null is never stored as a result.
-				if (m_cachedSingleton == null)
+				if (m_cachedSingleton == null || m_cachedSingleton.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					m_cachedSingleton = AllInstances().FirstOrDefault();
-				// Once set, the remembered object is returned as is, without any new query.
+				// Once set, the remembered object is returned as is, without any new query, until
+				// it is deleted.
 				return m_cachedSingleton;
 			}
 		}
@@ -1639,7 +1641,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 	{
 		/// <summary>
 		/// Holds the one LexDb object after the first successful lookup. It stays null while the
-		/// store holds none, and it is never reset.
+		/// store holds none, and is looked up again once the object is deleted.
 		/// </summary>
 		private ILexDb m_cachedSingleton;
 
@@ -1670,10 +1672,10 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 			{
 				// A missing LexDb leaves this null, so each call repeats the full AllInstances
 				// scan until one exists.
-				if (m_cachedSingleton == null)
+				if (m_cachedSingleton == null || m_cachedSingleton.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					m_cachedSingleton = AllInstances().FirstOrDefault();
 				// After the first hit, later calls return the same remembered object without
-				// consulting the store.
+				// consulting the store, until it is deleted.
 				return m_cachedSingleton;
 			}
 		}
