@@ -13,7 +13,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 	/// <summary>
 	/// Derived from the class CmFolder
 	/// </summary>
-	[ModelClass(2, "ICmFolder")]
+	[ModelClass(CmFolderTags.kClassId, "ICmFolder")]
 	internal class CmFolder : CmObject, ICmFolder
 	{
 		internal CmFolder()
@@ -37,7 +37,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		public override int ClassID
 		{
-			get { return 2; }
+			get { return CmFolderTags.kClassId; }
 		}
 
 		#region Attributes
@@ -46,7 +46,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		IMultiUnicode m_Name;
 
-		[ModelProperty(CellarPropertyType.MultiUnicode, 2001, "MultiUnicodeAccessor")]
+		[ModelProperty(CellarPropertyType.MultiUnicode, CmFolderTags.kflidName, "MultiUnicodeAccessor")]
 		public IMultiUnicode Name
 		{
 			get
@@ -55,7 +55,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					if (m_Name == null)
 					{
-						m_Name = new MultiUnicodeAccessor(this, 2001);
+						m_Name = new MultiUnicodeAccessor(this, CmFolderTags.kflidName);
 					}
 					return m_Name;
 				}
@@ -67,7 +67,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		IFdoOwningCollection<ICmFolder> m_SubFoldersOC;
 
-		[ModelProperty(CellarPropertyType.OwningCollection, 2003, "CmFolder")]
+		[ModelProperty(CellarPropertyType.OwningCollection, CmFolderTags.kflidSubFolders, "CmFolder")]
 		public IFdoOwningCollection<ICmFolder> SubFoldersOC
 		{
 			get
@@ -78,7 +78,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 					{
 						// Created on first access so an object whose stored data had no SubFolders
 						// element still yields an empty collection; later loading replaces it.
-						m_SubFoldersOC = new FdoOwningCollection<ICmFolder>(((IServiceLocatorInternal)Cache.ServiceLocator).UnitOfWorkService, Cache.ServiceLocator.GetInstance<ICmFolderRepository>(), this, 2003);
+						m_SubFoldersOC = new FdoOwningCollection<ICmFolder>(((IServiceLocatorInternal)Cache.ServiceLocator).UnitOfWorkService, Cache.ServiceLocator.GetInstance<ICmFolderRepository>(), this, CmFolderTags.kflidSubFolders);
 					}
 					return m_SubFoldersOC;
 				}
@@ -90,7 +90,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		IMultiString m_Description;
 
-		[ModelProperty(CellarPropertyType.MultiBigString, 2005, "MultiStringAccessor")]
+		[ModelProperty(CellarPropertyType.MultiBigString, CmFolderTags.kflidDescription, "MultiStringAccessor")]
 		public IMultiString Description
 		{
 			get
@@ -99,7 +99,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					if (m_Description == null)
 					{
-						m_Description = new MultiStringAccessor(this, 2005);
+						m_Description = new MultiStringAccessor(this, CmFolderTags.kflidDescription);
 					}
 					return m_Description;
 				}
@@ -111,7 +111,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		IFdoOwningCollection<ICmFile> m_FilesOC;
 
-		[ModelProperty(CellarPropertyType.OwningCollection, 2006, "CmFile")]
+		[ModelProperty(CellarPropertyType.OwningCollection, CmFolderTags.kflidFiles, "CmFile")]
 		public IFdoOwningCollection<ICmFile> FilesOC
 		{
 			get
@@ -120,7 +120,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					if (m_FilesOC == null)
 					{
-						m_FilesOC = new FdoOwningCollection<ICmFile>(((IServiceLocatorInternal)Cache.ServiceLocator).UnitOfWorkService, Cache.ServiceLocator.GetInstance<ICmFileRepository>(), this, 2006);
+						m_FilesOC = new FdoOwningCollection<ICmFile>(((IServiceLocatorInternal)Cache.ServiceLocator).UnitOfWorkService, Cache.ServiceLocator.GetInstance<ICmFileRepository>(), this, CmFolderTags.kflidFiles);
 					}
 					return m_FilesOC;
 				}
@@ -210,13 +210,13 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			int ret;
 			switch (flid)
 			{
-				case 2003:
+				case CmFolderTags.kflidSubFolders:
 					lock (SyncRoot)
 					{
 						ret = m_SubFoldersOC == null ? 0 : m_SubFoldersOC.Count;
 					}
 					break;
-				case 2006:
+				case CmFolderTags.kflidFiles:
 					lock (SyncRoot)
 					{
 						ret = m_FilesOC == null ? 0 : m_FilesOC.Count;
@@ -233,7 +233,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			int ret;
 			switch (flid)
 			{
-				case 2003:
+				case CmFolderTags.kflidSubFolders:
 					lock (SyncRoot)
 					{
 						// ToArray copies the whole collection on each call, so reading every item
@@ -242,7 +242,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 						ret = m_SubFoldersOC == null ? FdoCache.kNullHvo : m_SubFoldersOC.ToArray()[index].Hvo;
 					}
 					break;
-				case 2006:
+				case CmFolderTags.kflidFiles:
 					lock (SyncRoot)
 					{
 						ret = m_FilesOC == null ? FdoCache.kNullHvo : m_FilesOC.ToArray()[index].Hvo;
@@ -258,7 +258,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			switch (flid)
 			{
-				case 2003:
+				case CmFolderTags.kflidSubFolders:
 					lock (SyncRoot)
 					{
 						if (m_SubFoldersOC == null)
@@ -273,7 +273,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 						// Array.IndexOf returns -1 when the folder is not in this collection.
 						return (Array.IndexOf(m_SubFoldersOC.ToArray(), valueAsICmObject as ICmFolder));
 					}
-				case 2006:
+				case CmFolderTags.kflidFiles:
 					lock (SyncRoot)
 					{
 						if (m_FilesOC == null)
@@ -294,14 +294,14 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			switch(flid)
 			{
-				case 2003:
+				case CmFolderTags.kflidSubFolders:
 					lock (SyncRoot)
 					{
 						// Returns a new empty array rather than null so callers can always
 						// enumerate.
 						return m_SubFoldersOC != null ? ((IFdoVector)m_SubFoldersOC).Objects : new ICmObject[0];
 					}
-				case 2006:
+				case CmFolderTags.kflidFiles:
 					lock (SyncRoot)
 					{
 						return m_FilesOC != null ? ((IFdoVector)m_FilesOC).Objects : new ICmObject[0];

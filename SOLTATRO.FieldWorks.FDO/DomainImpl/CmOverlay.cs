@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 {
@@ -73,7 +74,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
     /// <summary>
     /// Backing store for property 'Name'.
     /// </summary>
-    [ModelProperty(CellarPropertyType.Unicode, 21001, "string")]
+    [ModelProperty(CellarPropertyType.Unicode, kflidName, "string")]
     public string Name
     {
       get { return m_Name; }
@@ -96,7 +97,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
     }
 
     /// <summary />
-    [ModelProperty(CellarPropertyType.ReferenceAtomic, 21002, "CmPossibilityList")]
+    [ModelProperty(CellarPropertyType.ReferenceAtomic, kflidPossList, "CmPossibilityList")]
     public ICmPossibilityList PossListRA
     {
       get
@@ -118,7 +119,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
     }
 
     /// <summary />
-    [ModelProperty(CellarPropertyType.ReferenceCollection, 21004, "CmPossibility")]
+    [ModelProperty(CellarPropertyType.ReferenceCollection, kflidPossItems, "CmPossibility")]
     public IFdoReferenceCollection<ICmPossibility> PossItemsRC
     {
       get
@@ -407,10 +408,10 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
       {
         // An Hvo of -2 marks a deleted object and -1 an unowned one. Neither may be stored in the
         // reference.
-        if (newVal.Hvo == -2)
+        if (newVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
           throw new FDOObjectDeletedException(String.Format(
             "Using deleted object: {0}.", newVal.Guid.ToString()));
-        if (newVal.Hvo == -1)
+        if (newVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
           throw new FDOObjectUninitializedException(String.Format(
             "Using unowned object in reference property: {0}.", newVal.Guid.ToString()));
         newGuid = newVal.Guid;

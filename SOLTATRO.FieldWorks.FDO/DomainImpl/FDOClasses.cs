@@ -7,6 +7,7 @@ using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
 using SOLTATRO.FieldWorks.FDO.Infrastructure.Impl;
 using SOLTATRO.FieldWorks.FDO;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 {
@@ -101,9 +102,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				// An Hvo of -2 marks a deleted object and -1 marks an object that is not yet
 				// owned. Both are rejected before the field changes, so a throw leaves the old
 				// reference in place.
-				if (newRef.Hvo == -2)
+				if (newRef.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newRef.Guid));
-				if (newRef.Hvo == -1)
+				if (newRef.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(String.Format("Using unowned object in reference property: {0}.", newRef.Guid));
 				newGuid = newRef.Guid;
 				m_FeatureStructureRA = newRef;
@@ -379,9 +380,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (newRef.Hvo == -2)
+				if (newRef.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newRef.Guid));
-				if (newRef.Hvo == -1)
+				if (newRef.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(String.Format("Using unowned object in reference property: {0}.", newRef.Guid));
 				newGuid = newRef.Guid;
 				m_FeatureStructureRA = newRef;
@@ -876,9 +877,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (newRef.Hvo == -2)
+				if (newRef.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newRef.Guid));
-				if (newRef.Hvo == -1)
+				if (newRef.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(String.Format("Using unowned object in reference property: {0}.", newRef.Guid));
 				newGuid = newRef.Guid;
 				m_FeatureStructureRA = newRef;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 {
@@ -292,14 +293,14 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary />
 		protected override void Check(T item)
 		{
-			if (item.Hvo == -2)
+			if (item.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 				throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", item.Guid));
 		}
 
 		/// <summary />
 		protected override void TakeIn(T item)
 		{
-			if (item.Hvo == -1)
+			if (item.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 				((ICmObjectInternal)item).InitializeNewCmObject(m_owner.Cache, m_owner, m_flid, 0);
 			else
 				((ICmObjectInternal)item).SetOwner(m_owner, m_flid, 0);
@@ -336,9 +337,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary />
 		protected override void Check(T item)
 		{
-			if (item.Hvo == -2)
+			if (item.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 				throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", item.Guid));
-			if (item.Hvo == -1)
+			if (item.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 				throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", item.Guid));
 		}
 

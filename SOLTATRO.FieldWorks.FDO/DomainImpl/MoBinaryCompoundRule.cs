@@ -5,6 +5,7 @@ using System.Xml.Linq;
 
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 using CommonServiceLocator;
 
@@ -18,7 +19,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 	/// Binary compound rule that owns a left and a right stem MSA plus an optional linker affix
 	/// form; the left and right parts are required and are created with every new rule.
 	/// </summary>
-	[ModelClass(5106, "IMoBinaryCompoundRule")]
+	[ModelClass(MoBinaryCompoundRuleTags.kClassId, "IMoBinaryCompoundRule")]
 	internal class MoBinaryCompoundRule : MoCompoundRule, IMoBinaryCompoundRule
 	{
 		#region Constructors
@@ -68,7 +69,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		///  Get the LeftMsaOA
 		/// </summary>
-		[ModelProperty(CellarPropertyType.OwningAtomic, 5106001, "MoStemMsa")]
+		[ModelProperty(CellarPropertyType.OwningAtomic, MoBinaryCompoundRuleTags.kflidLeftMsa, "MoStemMsa")]
 		public IMoStemMsa LeftMsaOA
 		{
 			get
@@ -114,11 +115,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// An Hvo of -2 marks an object that has already been deleted, so it can't be given
 				// an owner here.
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newObj.Guid));
 				// An Hvo of -1 marks a new object not yet in the cache; it gets initialized with
 				// this rule as its owner, while an existing object only has its owner moved.
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)newObj).InitializeNewCmObject(Cache, this, MoBinaryCompoundRuleTags.kflidLeftMsa, 0);
 				else
 					((ICmObjectInternal)newObj).SetOwner(this, MoBinaryCompoundRuleTags.kflidLeftMsa, 0);
@@ -138,7 +139,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		///  Get the RightMsaOA
 		/// </summary>
-		[ModelProperty(CellarPropertyType.OwningAtomic, 5106002, "MoStemMsa")]
+		[ModelProperty(CellarPropertyType.OwningAtomic, MoBinaryCompoundRuleTags.kflidRightMsa, "MoStemMsa")]
 		public IMoStemMsa RightMsaOA
 		{
 			get
@@ -177,9 +178,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)newObj).InitializeNewCmObject(Cache, this, MoBinaryCompoundRuleTags.kflidRightMsa, 0);
 				else
 					((ICmObjectInternal)newObj).SetOwner(this, MoBinaryCompoundRuleTags.kflidRightMsa, 0);
@@ -197,7 +198,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		///  Get the LinkerOA
 		/// </summary>
-		[ModelProperty(CellarPropertyType.OwningAtomic, 5106003, "MoAffixForm")]
+		[ModelProperty(CellarPropertyType.OwningAtomic, MoBinaryCompoundRuleTags.kflidLinker, "MoAffixForm")]
 		public IMoAffixForm LinkerOA
 		{
 			get
@@ -236,9 +237,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)newObj).InitializeNewCmObject(Cache, this, MoBinaryCompoundRuleTags.kflidLinker, 0);
 				else
 					((ICmObjectInternal)newObj).SetOwner(this, MoBinaryCompoundRuleTags.kflidLinker, 0);

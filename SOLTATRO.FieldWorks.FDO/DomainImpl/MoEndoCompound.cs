@@ -5,6 +5,7 @@ using System.Xml.Linq;
 
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 using CommonServiceLocator;
 
@@ -18,7 +19,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 	/// Binary compound rule that adds a HeadLast flag and owns an overriding stem MSA, created with
 	/// every new compound.
 	/// </summary>
-	[ModelClass(5033, "IMoEndoCompound")]
+	[ModelClass(MoEndoCompoundTags.kClassId, "IMoEndoCompound")]
 	internal class MoEndoCompound : MoBinaryCompoundRule, IMoEndoCompound
 	{
 		#region Constructors
@@ -66,7 +67,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		///  Get the HeadLast
 		/// </summary>
-		[ModelProperty(CellarPropertyType.Boolean, 5033001, "bool")]
+		[ModelProperty(CellarPropertyType.Boolean, MoEndoCompoundTags.kflidHeadLast, "bool")]
 		public bool HeadLast
 		{
 			get
@@ -94,7 +95,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		///  Get the OverridingMsaOA
 		/// </summary>
-		[ModelProperty(CellarPropertyType.OwningAtomic, 5033002, "MoStemMsa")]
+		[ModelProperty(CellarPropertyType.OwningAtomic, MoEndoCompoundTags.kflidOverridingMsa, "MoStemMsa")]
 		public IMoStemMsa OverridingMsaOA
 		{
 			get
@@ -138,9 +139,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// Hvo -2 marks a deleted object, which can't be owned again; -1 marks a new one
 				// that must be initialized with this owner.
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)newObj).InitializeNewCmObject(Cache, this, MoEndoCompoundTags.kflidOverridingMsa, 0);
 				else
 					((ICmObjectInternal)newObj).SetOwner(this, MoEndoCompoundTags.kflidOverridingMsa, 0);

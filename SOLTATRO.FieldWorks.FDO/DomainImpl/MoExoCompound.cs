@@ -5,6 +5,7 @@ using System.Xml.Linq;
 
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 using CommonServiceLocator;
 
@@ -17,7 +18,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 	/// <summary>
 	/// Binary compound rule that owns a required target stem MSA, created with every new compound.
 	/// </summary>
-	[ModelClass(5034, "IMoExoCompound")]
+	[ModelClass(MoExoCompoundTags.kClassId, "IMoExoCompound")]
 	internal class MoExoCompound : MoBinaryCompoundRule, IMoExoCompound
 	{
 		#region Constructors
@@ -66,7 +67,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// <summary>
 		///  Get the ToMsaOA
 		/// </summary>
-		[ModelProperty(CellarPropertyType.OwningAtomic, 5034001, "MoStemMsa")]
+		[ModelProperty(CellarPropertyType.OwningAtomic, MoExoCompoundTags.kflidToMsa, "MoStemMsa")]
 		public IMoStemMsa ToMsaOA
 		{
 			get
@@ -109,9 +110,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// Hvo -2 marks a deleted object that can't be owned; -1 marks a new one
 				// initialized here with this owner.
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)newObj).InitializeNewCmObject(Cache, this, MoExoCompoundTags.kflidToMsa, 0);
 				else
 					((ICmObjectInternal)newObj).SetOwner(this, MoExoCompoundTags.kflidToMsa, 0);

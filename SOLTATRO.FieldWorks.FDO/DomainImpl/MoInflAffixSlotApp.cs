@@ -7,6 +7,7 @@ using System.Xml.Linq;
 
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 {
@@ -104,11 +105,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// An Hvo of -2 marks a deleted object, and storing a reference to it would leave a
 				// dangling link.
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
 				// An Hvo of -1 marks an object that has no owner yet; reference properties accept
 				// only owned objects.
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
 				newStid = newObj.Guid;
 				m_SlotRA = newObj;
@@ -166,9 +167,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
 				newStid = newObj.Guid;
 				m_AffixFormRA = newObj;
@@ -222,9 +223,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
 				newStid = newObj.Guid;
 				m_AffixMsaRA = newObj;

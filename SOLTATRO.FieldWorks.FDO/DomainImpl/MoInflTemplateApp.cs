@@ -7,6 +7,7 @@ using System.Xml.Linq;
 
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 {
@@ -105,9 +106,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// An Hvo of -2 marks a deleted object and -1 marks an unowned one; neither may be
 				// stored in a reference property.
-				if (newObj.Hvo == -2)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
-				if (newObj.Hvo == -1)
+				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
 				newStid = newObj.Guid;
 				m_TemplateRA = newObj;

@@ -12,7 +12,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 	/// <summary>
 	/// Derived from the class Note
 	/// </summary>
-	[ModelClass(3, "INote")]
+	[ModelClass(NoteTags.kClassId, "INote")]
 	internal class Note : CmObject, INote
 	{
 		internal Note()
@@ -36,7 +36,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		public override int ClassID
 		{
-			get { return 3; }
+			get { return NoteTags.kClassId; }
 		}
 
 		#region Attributes
@@ -45,7 +45,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		IMultiString m_Content;
 
-		[ModelProperty(CellarPropertyType.MultiBigString, 3001, "MultiStringAccessor")]
+		[ModelProperty(CellarPropertyType.MultiBigString, NoteTags.kflidContent, "MultiStringAccessor")]
 		public IMultiString Content
 		{
 			get
@@ -54,7 +54,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					if (m_Content == null)
 					{
-						m_Content = new MultiStringAccessor(this, 3001);
+						m_Content = new MultiStringAccessor(this, NoteTags.kflidContent);
 					}
 					return m_Content;
 				}

@@ -269,9 +269,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			else
 			{
 				// Do some state checks, as per the cmObject.cs StateError() notes, in case the callers have issues.
-				if (objNew.Hvo == -2)
+				if (objNew.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException($"Using deleted object: {objNew.Guid}.");
-				if (objNew.Hvo == -1)
+				if (objNew.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException($"Using unowned object in reference property: {objNew.Guid}.");
 				guidNew = objNew.Guid;
 				this.m_ItemRA = objNew;

@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using SOLTATRO.CoreImpl;
 using SOLTATRO.FieldWorks.Common.COMInterfaces;
 using SOLTATRO.FieldWorks.FDO.Infrastructure;
+using SOLTATRO.Utils;
 
 namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 {
@@ -134,9 +135,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// An Hvo of -2 marks an object that was already deleted, and -1 marks a new one
 				// that still needs initializing with this owner at flid 43004.
-				if (val.Hvo == -2)
+				if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", val.Guid));
-				if (val.Hvo == -1)
+				if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)val).InitializeNewCmObject(Cache, this, 43004, 0);
 				else
 					((ICmObjectInternal)val).SetOwner(this, 43004, 0);
@@ -184,9 +185,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			else
 			{
-				if (val.Hvo == -2)
+				if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", val.Guid));
-				if (val.Hvo == -1)
+				if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					((ICmObjectInternal)val).InitializeNewCmObject(Cache, this, 43005, 0);
 				else
 					((ICmObjectInternal)val).SetOwner(this, 43005, 0);

@@ -1941,7 +1941,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 		/// </summary>
 		protected override int ClassId
 		{
-			get { return 5033; }
+			get { return MoEndoCompoundTags.kClassId; }
 		}
 	}
 	#endregion MoEndoCompoundRepository
@@ -1963,7 +1963,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 		/// </summary>
 		protected override int ClassId
 		{
-			get { return 5034; }
+			get { return MoExoCompoundTags.kClassId; }
 		}
 	}
 	#endregion MoExoCompoundRepository
@@ -2099,7 +2099,7 @@ namespace SOLTATRO.FieldWorks.FDO.Infrastructure.Impl
 		/// </summary>
 		protected override int ClassId
 		{
-			get { return 2; }
+			get { return CmFolderTags.kClassId; }
 		}
 	}
 	#endregion CmFolderRepository
