@@ -80,19 +80,19 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
       get { return m_Name; }
       set
       {
-        string ksValue = value;
+        string newValue = value;
         // Names are kept in decomposed form (FormD), so precomposed and decomposed input compare
         // equal. Null and empty are stored as given.
-        if (!string.IsNullOrEmpty(ksValue))
-          ksValue = ksValue.Normalize(System.Text.NormalizationForm.FormD);
+        if (!string.IsNullOrEmpty(newValue))
+          newValue = newValue.Normalize(System.Text.NormalizationForm.FormD);
         string originalValue = m_Name;
         // The comparison uses the normalized value. Setting the same text in another normalization
         // form records nothing for undo.
-        if (ksValue == originalValue)
+        if (newValue == originalValue)
           // Skipping save of value as it is the same as the old value.
           return;
-        m_Name = ksValue;
-        ((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, kflidName, originalValue, ksValue);
+        m_Name = newValue;
+        ((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, kflidName, originalValue, newValue);
       }
     }
 

@@ -475,7 +475,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			var objIdFactory = loadingServices.m_objIdFactory;
 			// This unit-of-work service is handed to sequences built during loading. It is
 			// the cache's own, the one the property getters use.
-			var suppressSave = loadingServices.m_uowService;
+			var uowService = loadingServices.m_uowService;
 
 			XElement tempProp;
 			tempProp = root.Element("FeatureStructure");
@@ -490,7 +490,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				// The sequence is built only when the XML has a PlusConstr element. Otherwise the
 				// field stays null until it is first accessed.
-				m_PlusConstrRS = new FdoReferenceSequence<IPhFeatureConstraint>(suppressSave,
+				m_PlusConstrRS = new FdoReferenceSequence<IPhFeatureConstraint>(uowService,
 					Cache.ServiceLocator.GetInstance<IPhFeatureConstraintRepository>(), this, 5086002);
 				((IFdoVectorInternal)m_PlusConstrRS).LoadFromDataStoreInternal(tempProp, objIdFactory);
 				tempProp.Remove();
@@ -498,7 +498,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			tempProp = root.Element("MinusConstr");
 			if (tempProp != null)
 			{
-				m_MinusConstrRS = new FdoReferenceSequence<IPhFeatureConstraint>(suppressSave,
+				m_MinusConstrRS = new FdoReferenceSequence<IPhFeatureConstraint>(uowService,
 					Cache.ServiceLocator.GetInstance<IPhFeatureConstraintRepository>(), this, 5086003);
 				((IFdoVectorInternal)m_MinusConstrRS).LoadFromDataStoreInternal(tempProp, objIdFactory);
 				tempProp.Remove();

@@ -93,9 +93,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				// after the lock sees whichever object the conversion stored.
 				lock (SyncRoot)
 				{
-					ICmObjectId hvo = m_LeftFormRA as ICmObjectId;
-					if (hvo != null)
-						m_LeftFormRA = ConvertIdToAtomicRef(hvo);
+					ICmObjectId id = m_LeftFormRA as ICmObjectId;
+					if (id != null)
+						m_LeftFormRA = ConvertIdToAtomicRef(id);
 				}
 				return m_LeftFormRA as IMoStemAllomorph;
 			}
@@ -169,9 +169,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				lock (SyncRoot)
 				{
-					ICmObjectId hvo = m_RightFormRA as ICmObjectId;
-					if (hvo != null)
-						m_RightFormRA = ConvertIdToAtomicRef(hvo);
+					ICmObjectId id = m_RightFormRA as ICmObjectId;
+					if (id != null)
+						m_RightFormRA = ConvertIdToAtomicRef(id);
 				}
 				return m_RightFormRA as IMoStemAllomorph;
 			}
@@ -233,9 +233,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				lock (SyncRoot)
 				{
-					ICmObjectId hvo = m_LinkerRA as ICmObjectId;
-					if (hvo != null)
-						m_LinkerRA = ConvertIdToAtomicRef(hvo);
+					ICmObjectId id = m_LinkerRA as ICmObjectId;
+					if (id != null)
+						m_LinkerRA = ConvertIdToAtomicRef(id);
 				}
 				return m_LinkerRA as IMoAffixAllomorph;
 			}

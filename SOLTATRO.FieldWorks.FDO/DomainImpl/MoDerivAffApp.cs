@@ -90,9 +90,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				lock (SyncRoot)
 				{
-					ICmObjectId hvo = m_AffixFormRA as ICmObjectId;
-					if (hvo != null)
-						m_AffixFormRA = ConvertIdToAtomicRef(hvo);
+					ICmObjectId id = m_AffixFormRA as ICmObjectId;
+					if (id != null)
+						m_AffixFormRA = ConvertIdToAtomicRef(id);
 				}
 				return m_AffixFormRA as IMoAffixAllomorph;
 			}
@@ -159,9 +159,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				lock (SyncRoot)
 				{
-					ICmObjectId hvo = m_AffixMsaRA as ICmObjectId;
-					if (hvo != null)
-						m_AffixMsaRA = ConvertIdToAtomicRef(hvo);
+					ICmObjectId id = m_AffixMsaRA as ICmObjectId;
+					if (id != null)
+						m_AffixMsaRA = ConvertIdToAtomicRef(id);
 				}
 				return m_AffixMsaRA as IMoDerivAffMsa;
 			}
@@ -226,9 +226,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			{
 				lock (SyncRoot)
 				{
-					ICmObjectId hvo = m_OutputMsaOA as ICmObjectId;
-					if (hvo != null)
-						m_OutputMsaOA = ConvertIdToObject(hvo);
+					ICmObjectId id = m_OutputMsaOA as ICmObjectId;
+					if (id != null)
+						m_OutputMsaOA = ConvertIdToObject(id);
 				}
 				return m_OutputMsaOA as IMoDerivStepMsa;
 			}

@@ -95,8 +95,8 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			// the incoming reference counts are not touched twice.
 			if (newObj == oldObj)
 				return;
-			var oldStid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
-			var newStid = System.Guid.Empty;
+			var oldGuid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
+			var newGuid = System.Guid.Empty;
 			if (newObj == null)
 			{
 				m_SlotRA = null;
@@ -111,13 +111,13 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				// only owned objects.
 				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
-				newStid = newObj.Guid;
+				newGuid = newObj.Guid;
 				m_SlotRA = newObj;
 			}
 			// During delete the change is not registered, because the whole object is going away
 			// and its removal is recorded separately.
 			if (!forDeleteObj)
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5075001, oldStid, newStid);
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5075001, oldGuid, newGuid);
 			// The old target drops this object from its incoming references and the new target
 			// gains it, so back-references stay in step with the field.
 			if (oldObj != null)
@@ -159,8 +159,8 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			IMoAffixForm newObj = val;
 			if (newObj == oldObj)
 				return;
-			var oldStid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
-			var newStid = System.Guid.Empty;
+			var oldGuid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
+			var newGuid = System.Guid.Empty;
 			if (newObj == null)
 			{
 				m_AffixFormRA = null;
@@ -171,11 +171,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
 				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
-				newStid = newObj.Guid;
+				newGuid = newObj.Guid;
 				m_AffixFormRA = newObj;
 			}
 			if (!forDeleteObj)
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5075002, oldStid, newStid);
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5075002, oldGuid, newGuid);
 			if (oldObj != null)
 				((ICmObjectInternal)oldObj).RemoveIncomingRef(this);
 			if (newObj != null)
@@ -215,8 +215,8 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			IMoInflAffMsa newObj = val;
 			if (newObj == oldObj)
 				return;
-			var oldStid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
-			var newStid = System.Guid.Empty;
+			var oldGuid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
+			var newGuid = System.Guid.Empty;
 			if (newObj == null)
 			{
 				m_AffixMsaRA = null;
@@ -227,11 +227,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
 				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
-				newStid = newObj.Guid;
+				newGuid = newObj.Guid;
 				m_AffixMsaRA = newObj;
 			}
 			if (!forDeleteObj)
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5075003, oldStid, newStid);
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5075003, oldGuid, newGuid);
 			if (oldObj != null)
 				((ICmObjectInternal)oldObj).RemoveIncomingRef(this);
 			if (newObj != null)

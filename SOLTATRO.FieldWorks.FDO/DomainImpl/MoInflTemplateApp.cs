@@ -96,8 +96,8 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			// reference counts stay unchanged.
 			if (newObj == oldObj)
 				return;
-			var oldStid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
-			var newStid = System.Guid.Empty;
+			var oldGuid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
+			var newGuid = System.Guid.Empty;
 			if (newObj == null)
 			{
 				m_TemplateRA = null;
@@ -110,13 +110,13 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 					throw new FDOObjectDeletedException(string.Format("Using deleted object: {0}.", newObj.Guid));
 				if (newObj.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 					throw new FDOObjectUninitializedException(string.Format("Using unowned object in reference property: {0}.", newObj.Guid));
-				newStid = newObj.Guid;
+				newGuid = newObj.Guid;
 				m_TemplateRA = newObj;
 			}
 			// During delete the change is not registered, because the removal of the whole object
 			// is recorded separately.
 			if (!forDeleteObj)
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5076001, oldStid, newStid);
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5076001, oldGuid, newGuid);
 			if (oldObj != null)
 				((ICmObjectInternal)oldObj).RemoveIncomingRef(this);
 			if (newObj != null)
