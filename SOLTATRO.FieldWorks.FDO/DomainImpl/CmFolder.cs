@@ -299,12 +299,12 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 					{
 						// Returns a new empty array rather than null so callers can always
 						// enumerate.
-						return m_SubFoldersOC != null ? ((IFdoVector)m_SubFoldersOC).Objects : new ICmObject[0];
+						return m_SubFoldersOC != null ? m_SubFoldersOC.Objects : new ICmObject[0];
 					}
 				case CmFolderTags.kflidFiles:
 					lock (SyncRoot)
 					{
-						return m_FilesOC != null ? ((IFdoVector)m_FilesOC).Objects : new ICmObject[0];
+						return m_FilesOC != null ? m_FilesOC.Objects : new ICmObject[0];
 					}
 				default:
 					return base.GetVectorPropertyInternal(flid);
@@ -352,9 +352,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			switch (flid)
 			{
 				case CmFolderTags.kflidName:
-					return Name as ITsMultiString;
+					return Name;
 				case CmFolderTags.kflidDescription:
-					return Description as ITsMultiString;
+					return Description;
 				default:
 					return base.GetITsMultiStringPropertyInternal(flid);
 			}
@@ -369,14 +369,14 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				case CmFolderTags.kflidSubFolders:
 					// The guid list is captured before removal so the unit of work records both
 					// the old and the new contents of the property.
-					var oldGuidArraySubFoldersOc = ((IFdoVector)m_SubFoldersOC).ToGuidArray();
+					var oldGuidArraySubFoldersOc = m_SubFoldersOC.ToGuidArray();
 					((IFdoOwningCollectionInternal<ICmFolder>)m_SubFoldersOC).RemoveOwnee((ICmFolder)removee);
-					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, owningFlid, oldGuidArraySubFoldersOc, ((IFdoVector)m_SubFoldersOC).ToGuidArray());
+					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, owningFlid, oldGuidArraySubFoldersOc, m_SubFoldersOC.ToGuidArray());
 					break;
 				case CmFolderTags.kflidFiles:
-					var oldGuidArrayFilesOc = ((IFdoVector)m_FilesOC).ToGuidArray();
+					var oldGuidArrayFilesOc = m_FilesOC.ToGuidArray();
 					((IFdoOwningCollectionInternal<ICmFile>)m_FilesOC).RemoveOwnee((ICmFile)removee);
-					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, owningFlid, oldGuidArrayFilesOc, ((IFdoVector)m_FilesOC).ToGuidArray());
+					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, owningFlid, oldGuidArrayFilesOc, m_FilesOC.ToGuidArray());
 					break;
 				default:
 					base.RemoveOwnee(owningFlid, removee);

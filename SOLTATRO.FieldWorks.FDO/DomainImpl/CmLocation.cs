@@ -89,10 +89,8 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 
 		protected override void LoadFromDataStoreInternal(XElement root, LoadingServices loadingServices)
 		{
-			var objIdFactory = loadingServices.m_objIdFactory;
 			var wsf = loadingServices.m_wsf;
 			var tsf = loadingServices.m_tsf;
-			var uowSrvc = loadingServices.m_uowService;
 
 			var valueElement = root.Element("Alias");
 			if (valueElement != null)

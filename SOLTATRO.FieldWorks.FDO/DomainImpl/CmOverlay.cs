@@ -164,8 +164,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
     protected override void LoadFromDataStoreInternal(System.Xml.Linq.XElement root, LoadingServices loadingServices)
     {
       var ObjIdFactory = loadingServices.m_objIdFactory;
-      var WsFactory = loadingServices.m_wsf;
-      var TsFactory = loadingServices.m_tsf;
       var UowService = loadingServices.m_uowService;
       // Each element is removed once it is read. The base loader then sees only the properties it
       // owns.
@@ -387,12 +385,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
     /// <summary>
     /// Change the PossList of this object. Handles undo/redo.
     /// </summary>
-    private void SetPossListRA(ICmPossibilityList val, bool forDeleteObj)
+    private void SetPossListRA(ICmPossibilityList newVal, bool forDeleteObj)
     {
       // Reading through the property first resolves any pending id. That lets oldVal be compared
       // by reference and have its incoming ref removed.
       ICmPossibilityList oldVal = PossListRA;
-      ICmPossibilityList newVal = (ICmPossibilityList)val;
       if (newVal == oldVal)
         return; // no change.
 
@@ -538,9 +535,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
       // Reading the properties resolves a pending id and may create an empty PossItems collection.
       var _PossListRA = PossListRA;
       if (_PossListRA != null)
-        collector.Add((ICmObject)_PossListRA);
+        collector.Add(_PossListRA);
       foreach (var obj in PossItemsRC)
-        collector.Add((ICmObject)obj);
+        collector.Add(obj);
       base.AddAllReferencedObjectsInternal(collector);
     }
     #endregion

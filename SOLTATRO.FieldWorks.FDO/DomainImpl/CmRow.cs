@@ -89,8 +89,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		protected override void LoadFromDataStoreInternal(XElement root, LoadingServices loadingServices)
 		{
 			var objIdFactory = loadingServices.m_objIdFactory;
-			var wsf = loadingServices.m_wsf;
-			var tsf = loadingServices.m_tsf;
 			var uowSrvc = loadingServices.m_uowService;
 
 			// A missing "Cells" element leaves the sequence null, which reads as zero cells.
@@ -168,7 +166,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				case 10001: // subclass CmRow.Cells
 					lock (SyncRoot)
 					{
-						return (m_CellsOS == null) ? new ICmObject[] {} : (IEnumerable<ICmObject>)m_CellsOS.Objects;
+						return (m_CellsOS == null) ? new ICmObject[] {} : m_CellsOS.Objects;
 					}
 				default:
 					return base.GetVectorPropertyInternal(flid);

@@ -81,10 +81,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// modification is recorded with the unit of work, because the owning object is being
 		/// deleted. The incoming references of the old and new targets are updated in both cases.
 		/// </summary>
-		private void SetFeatureStructureRA(IPhBdryMarker val, bool forDeleteObj)
+		private void SetFeatureStructureRA(IPhBdryMarker newRef, bool forDeleteObj)
 		{
 			IPhBdryMarker oldRef = FeatureStructureRA;
-			IPhBdryMarker newRef = (IPhBdryMarker)val;
 			// Setting the same value again does nothing. Nothing is registered and the incoming
 			// references are left alone.
 			if (newRef == oldRef)
@@ -364,10 +363,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				SetFeatureStructureRA(value, false);
 			}
 		}
-		private void SetFeatureStructureRA(IPhNaturalClass val, bool forDeleteObj)
+		private void SetFeatureStructureRA(IPhNaturalClass newRef, bool forDeleteObj)
 		{
 			IPhNaturalClass oldRef = FeatureStructureRA;
-			IPhNaturalClass newRef = (IPhNaturalClass)val;
 			if (newRef == oldRef)
 				return;
 			// Find old and new guids.
@@ -861,10 +859,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// Has the same rules as the boundary context's setter: no-op on the same value, rejection
 		/// of deleted or unowned targets, and no undo record when forDeleteObj is true.
 		/// </summary>
-		private void SetFeatureStructureRA(IPhPhoneme val, bool forDeleteObj)
+		private void SetFeatureStructureRA(IPhPhoneme newRef, bool forDeleteObj)
 		{
 			IPhPhoneme oldRef = FeatureStructureRA;
-			IPhPhoneme newRef = (IPhPhoneme)val;
 			if (newRef == oldRef)
 				return;
 			// Find old and new guids.

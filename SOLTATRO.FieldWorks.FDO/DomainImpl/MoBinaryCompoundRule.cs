@@ -94,10 +94,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		///  Set the LeftMsaOA
 		/// </summary>
 		/// <param name="forDeleteObj">true when atomic owning object is being delete</param>
-		private void SetLeftMsaOA(IMoStemMsa val, bool forDeleteObj)
+		private void SetLeftMsaOA(IMoStemMsa newObj, bool forDeleteObj)
 		{
 			var originalObj = LeftMsaOA;
-			var newObj = val;
 			// Assigning the current value again does nothing: no undo record and, above all, no
 			// deletion of the object that is still owned.
 			if (newObj == originalObj)
@@ -161,10 +160,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		///  Set the RightMsaOA
 		/// </summary>
 		/// <param name="forDeleteObj">true when atomic owning object is being delete</param>
-		private void SetRightMsaOA(IMoStemMsa val, bool forDeleteObj)
+		private void SetRightMsaOA(IMoStemMsa newObj, bool forDeleteObj)
 		{
 			var originalObj = RightMsaOA;
-			var newObj = val;
 			if (newObj == originalObj)
 				return;	// no changes
 
@@ -220,10 +218,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		///  Set the LinkerOA
 		/// </summary>
 		/// <param name="forDeleteObj">true when atomic owning object is being delete</param>
-		private void SetLinkerOA(IMoAffixForm val, bool forDeleteObj)
+		private void SetLinkerOA(IMoAffixForm newObj, bool forDeleteObj)
 		{
 			var originalObj = LinkerOA;
-			var newObj = val;
 			if (newObj == originalObj)
 				return;	// no changes
 

@@ -113,7 +113,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			// Reading through the getter resolves any pending id, so the old value compared and
 			// unlinked below is a real object, never an id.
 			var oldVal = LeftFormRA;
-			IMoStemAllomorph realNewVal = val;
 			// Setting the same object again returns before the undo record and the incoming-ref
 			// updates, so nothing is registered twice.
 			if (val == oldVal)
@@ -122,23 +121,23 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 				Guid oldGuid = oldVal == null ? Guid.Empty : oldVal.Guid;
 				Guid newGuid = Guid.Empty;
-				if (realNewVal == null)
+				if (val == null)
 				{
 				}
 				else
 				{
 					// A deleted or not-yet-initialized object is refused before the field changes,
 					// so a failed set leaves the old value and its back-reference as they were.
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
-						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", realNewVal.Guid));
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
+					if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
+						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", val.Guid));
+					if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 						throw new FDOObjectUninitializedException(
-						String.Format("Using unowned object in reference property: {0}.", realNewVal.Guid));
-					newGuid = realNewVal.Guid;
+						String.Format("Using unowned object in reference property: {0}.", val.Guid));
+					newGuid = val.Guid;
 				}
 				// The field is assigned before the undo record and back-reference updates; if one
 				// of the later calls throws, the field already holds the new value.
-				m_LeftFormRA = realNewVal;
+				m_LeftFormRA = val;
 				// During deletion no modification is registered, since deleting the object covers
 				// this change.
 				if (!forDeleteObj)
@@ -150,9 +149,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					((ICmObjectInternal)oldVal).RemoveIncomingRef(this);
 				}
-				if (realNewVal != null)
+				if (val != null)
 				{
-					((ICmObjectInternal)realNewVal).AddIncomingRef(this);
+					((ICmObjectInternal)val).AddIncomingRef(this);
 				}
 		}
 		#endregion LeftFormRA
@@ -187,26 +186,25 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		private void SetRightFormRA(IMoStemAllomorph val, bool forDeleteObj)
 		{
 			var oldVal = RightFormRA;
-			IMoStemAllomorph realNewVal = val;
 			if (val == oldVal)
 			{
 				return; // no change
 			}
 				Guid oldGuid = oldVal == null ? Guid.Empty : oldVal.Guid;
 				Guid newGuid = Guid.Empty;
-				if (realNewVal == null)
+				if (val == null)
 				{
 				}
 				else
 				{
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
-						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", realNewVal.Guid));
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
+					if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
+						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", val.Guid));
+					if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 						throw new FDOObjectUninitializedException(
-						String.Format("Using unowned object in reference property: {0}.", realNewVal.Guid));
-					newGuid = realNewVal.Guid;
+						String.Format("Using unowned object in reference property: {0}.", val.Guid));
+					newGuid = val.Guid;
 				}
-				m_RightFormRA = realNewVal;
+				m_RightFormRA = val;
 				if (!forDeleteObj)
 					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5073002,
 						oldGuid, newGuid);
@@ -214,9 +212,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					((ICmObjectInternal)oldVal).RemoveIncomingRef(this);
 				}
-				if (realNewVal != null)
+				if (val != null)
 				{
-					((ICmObjectInternal)realNewVal).AddIncomingRef(this);
+					((ICmObjectInternal)val).AddIncomingRef(this);
 				}
 		}
 		#endregion RightFormRA
@@ -251,26 +249,25 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		private void SetLinkerRA(IMoAffixAllomorph val, bool forDeleteObj)
 		{
 			var oldVal = LinkerRA;
-			IMoAffixAllomorph realNewVal = val;
 			if (val == oldVal)
 			{
 				return; // no change
 			}
 				Guid oldGuid = oldVal == null ? Guid.Empty : oldVal.Guid;
 				Guid newGuid = Guid.Empty;
-				if (realNewVal == null)
+				if (val == null)
 				{
 				}
 				else
 				{
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
-						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", realNewVal.Guid));
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
+					if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
+						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", val.Guid));
+					if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 						throw new FDOObjectUninitializedException(
-						String.Format("Using unowned object in reference property: {0}.", realNewVal.Guid));
-					newGuid = realNewVal.Guid;
+						String.Format("Using unowned object in reference property: {0}.", val.Guid));
+					newGuid = val.Guid;
 				}
-				m_LinkerRA = realNewVal;
+				m_LinkerRA = val;
 				if (!forDeleteObj)
 					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5073003,
 						oldGuid, newGuid);
@@ -278,9 +275,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					((ICmObjectInternal)oldVal).RemoveIncomingRef(this);
 				}
-				if (realNewVal != null)
+				if (val != null)
 				{
-					((ICmObjectInternal)realNewVal).AddIncomingRef(this);
+					((ICmObjectInternal)val).AddIncomingRef(this);
 				}
 		}
 		#endregion LinkerRA

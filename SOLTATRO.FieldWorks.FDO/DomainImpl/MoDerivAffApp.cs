@@ -110,7 +110,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			// Reading through the getter resolves any pending id before the old value is compared
 			// and unlinked.
 			var oldVal = AffixFormRA;
-			IMoAffixAllomorph realNewVal = val;
 			// An unchanged value returns at once, so no undo record or incoming-ref change is
 			// made.
 			if (val == oldVal)
@@ -119,20 +118,20 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 				Guid oldGuid = oldVal == null ? Guid.Empty : oldVal.Guid;
 				Guid newGuid = Guid.Empty;
-				if (realNewVal == null)
+				if (val == null)
 				{
 				}
 				else
 				{
 					// A deleted target is refused before the field changes.
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
-						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", realNewVal.Guid));
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
+					if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
+						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", val.Guid));
+					if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 						throw new FDOObjectUninitializedException(
-						String.Format("Using unowned object in reference property: {0}.", realNewVal.Guid));
-					newGuid = realNewVal.Guid;
+						String.Format("Using unowned object in reference property: {0}.", val.Guid));
+					newGuid = val.Guid;
 				}
-				m_AffixFormRA = realNewVal;
+				m_AffixFormRA = val;
 				if (!forDeleteObj)
 					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5074001,
 						oldGuid, newGuid);
@@ -140,9 +139,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					((ICmObjectInternal)oldVal).RemoveIncomingRef(this);
 				}
-				if (realNewVal != null)
+				if (val != null)
 				{
-					((ICmObjectInternal)realNewVal).AddIncomingRef(this);
+					((ICmObjectInternal)val).AddIncomingRef(this);
 				}
 		}
 		#endregion AffixFormRA
@@ -177,26 +176,25 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		private void SetAffixMsaRA(IMoDerivAffMsa val, bool forDeleteObj)
 		{
 			var oldVal = AffixMsaRA;
-			IMoDerivAffMsa realNewVal = val;
 			if (val == oldVal)
 			{
 				return; // no change
 			}
 				Guid oldGuid = oldVal == null ? Guid.Empty : oldVal.Guid;
 				Guid newGuid = Guid.Empty;
-				if (realNewVal == null)
+				if (val == null)
 				{
 				}
 				else
 				{
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
-						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", realNewVal.Guid));
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
+					if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
+						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", val.Guid));
+					if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 						throw new FDOObjectUninitializedException(
-						String.Format("Using unowned object in reference property: {0}.", realNewVal.Guid));
-					newGuid = realNewVal.Guid;
+						String.Format("Using unowned object in reference property: {0}.", val.Guid));
+					newGuid = val.Guid;
 				}
-				m_AffixMsaRA = realNewVal;
+				m_AffixMsaRA = val;
 				// Skipped during deletion, where deleting the owner stands for this change.
 				if (!forDeleteObj)
 					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModifiedRef(this, 5074002,
@@ -207,9 +205,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 				{
 					((ICmObjectInternal)oldVal).RemoveIncomingRef(this);
 				}
-				if (realNewVal != null)
+				if (val != null)
 				{
-					((ICmObjectInternal)realNewVal).AddIncomingRef(this);
+					((ICmObjectInternal)val).AddIncomingRef(this);
 				}
 		}
 		#endregion AffixMsaRA
@@ -244,7 +242,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		private void SetOutputMsaOA(IMoDerivStepMsa val, bool forDeleteObj)
 		{
 			var oldVal = OutputMsaOA;
-			IMoDerivStepMsa realNewVal = val;
 			// Reassigning the object already owned returns early; without this the old-value
 			// deletion below would delete the object just set.
 			if (val == oldVal)
@@ -253,24 +250,24 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 				Guid oldGuid = oldVal == null ? Guid.Empty : oldVal.Guid;
 				Guid newGuid = Guid.Empty;
-				if (realNewVal == null)
+				if (val == null)
 				{
 				}
 				else
 				{
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
-						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", realNewVal.Guid));
+					if (val.Hvo == (int)SpecialHVOValues.kHvoObjectDeleted)
+						throw new FDOObjectDeletedException(String.Format("Using deleted object: {0}.", val.Guid));
 					// A new, uninitialized object is initialized with this object as owner; an
 					// existing one is moved here, at index 0 of flid 5074003.
-					if (realNewVal.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
+					if (val.Hvo == (int)SpecialHVOValues.kHvoUninitializedObject)
 						((ICmObjectInternal)val).InitializeNewCmObject(Cache, this, 5074003, 0);
 					else
 						((ICmObjectInternal)val).SetOwner(this, 5074003, 0);
-					newGuid = realNewVal.Guid;
+					newGuid = val.Guid;
 				}
 				// Owning changes use RegisterObjectAsModified, not the ...Ref form used by the
 				// reference setters.
-				m_OutputMsaOA = realNewVal;
+				m_OutputMsaOA = val;
 				if (!forDeleteObj)
 					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 5074003,
 						oldGuid, newGuid);

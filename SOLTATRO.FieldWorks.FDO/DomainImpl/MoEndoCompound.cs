@@ -76,15 +76,14 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 			set
 			{
-				bool result = value;
 				bool oldPropValue = m_HeadLast;
 				// Only a real change is stored and recorded for undo; setting the same value
 				// leaves no undo step.
-				if (result != oldPropValue)
+				if (value != oldPropValue)
 				{
-					m_HeadLast = result;
+					m_HeadLast = value;
 					((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.
-						RegisterObjectAsModified(this, MoEndoCompoundTags.kflidHeadLast, oldPropValue, result);
+						RegisterObjectAsModified(this, MoEndoCompoundTags.kflidHeadLast, oldPropValue, value);
 				}
 			}
 		}
@@ -119,10 +118,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		///  Set the OverridingMsaOA
 		/// </summary>
 		/// <param name="forDeleteObj">true when atomic owning object is being delete</param>
-		private void SetOverridingMsaOA(IMoStemMsa val, bool forDeleteObj)
+		private void SetOverridingMsaOA(IMoStemMsa newObj, bool forDeleteObj)
 		{
 			var originalObj = OverridingMsaOA;
-			var newObj = val;
 			// Reassigning the same MSA is ignored so it isn't deleted as the replaced object.
 			if (newObj == originalObj)
 				return;	// no changes

@@ -90,10 +90,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		///  Set the ToMsaOA
 		/// </summary>
 		/// <param name="forDeleteObj">true when atomic owning object is being delete</param>
-		private void SetToMsaOA(IMoStemMsa val, bool forDeleteObj)
+		private void SetToMsaOA(IMoStemMsa newObj, bool forDeleteObj)
 		{
 			var originalObj = ToMsaOA;
-			var newObj = val;
 			// Reassigning the same MSA is ignored so it isn't deleted as the replaced object.
 			if (newObj == originalObj)
 				return;	// no changes

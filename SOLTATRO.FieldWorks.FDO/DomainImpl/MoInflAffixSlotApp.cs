@@ -85,12 +85,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// vectors on both the old and the new one. Passing true for forDeleteObj allows a
 		/// quick exit when just deleting something without concern about updating connections.
 		/// </summary>
-		void SetSlotRA(IMoInflAffixSlot val, bool forDeleteObj)
+		void SetSlotRA(IMoInflAffixSlot newObj, bool forDeleteObj)
 		{
 			// Reading through the getter resolves a stored id first, so the equality test below
 			// compares real objects and never an id with an object.
 			IMoInflAffixSlot oldObj = SlotRA;
-			IMoInflAffixSlot newObj = val;
 			// Assigning the current value again is a no-op, so nothing is registered for undo and
 			// the incoming reference counts are not touched twice.
 			if (newObj == oldObj)
@@ -153,10 +152,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// vectors on both the old and the new one. Passing true for forDeleteObj allows a
 		/// quick exit when just deleting something without concern about updating connections.
 		/// </summary>
-		void SetAffixFormRA(IMoAffixForm val, bool forDeleteObj)
+		void SetAffixFormRA(IMoAffixForm newObj, bool forDeleteObj)
 		{
 			IMoAffixForm oldObj = AffixFormRA;
-			IMoAffixForm newObj = val;
 			if (newObj == oldObj)
 				return;
 			var oldGuid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
@@ -209,10 +207,9 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// vectors on both the old and the new one. Passing true for forDeleteObj allows a
 		/// quick exit when just deleting something without concern about updating connections.
 		/// </summary>
-		void SetAffixMsaRA(IMoInflAffMsa val, bool forDeleteObj)
+		void SetAffixMsaRA(IMoInflAffMsa newObj, bool forDeleteObj)
 		{
 			IMoInflAffMsa oldObj = AffixMsaRA;
-			IMoInflAffMsa newObj = val;
 			if (newObj == oldObj)
 				return;
 			var oldGuid = oldObj == null ? System.Guid.Empty : oldObj.Guid;
@@ -261,9 +258,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		protected override void LoadFromDataStoreInternal(XElement root, LoadingServices loadingServices)
 		{
 			var objIdFactory = loadingServices.m_objIdFactory;
-			var wsf = loadingServices.m_wsf;
-			var tsf = loadingServices.m_tsf;
-			var uowService = loadingServices.m_uowService;
 
 			XElement rtElement;
 			// A missing element leaves the field null. Each element that is read is removed so the
@@ -491,11 +485,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		{
 			// The getters resolve any pending ids, so the collector receives real objects.
 			if (SlotRA != null)
-				collector.Add((ICmObject)SlotRA);
+				collector.Add(SlotRA);
 			if (AffixFormRA != null)
-				collector.Add((ICmObject)AffixFormRA);
+				collector.Add(AffixFormRA);
 			if (AffixMsaRA != null)
-				collector.Add((ICmObject)AffixMsaRA);
+				collector.Add(AffixMsaRA);
 			base.AddAllReferencedObjectsInternal(collector);
 		}
 	}

@@ -86,12 +86,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		/// vectors on both the old and the new one. Passing true for forDeleteObj allows a
 		/// quick exit when just deleting something without concern about updating connections.
 		/// </summary>
-		void SetTemplateRA(IMoInflAffixTemplate val, bool forDeleteObj)
+		void SetTemplateRA(IMoInflAffixTemplate newObj, bool forDeleteObj)
 		{
 			// Reading through the getter resolves a stored id before the equality test, so an id
 			// is never compared with an object.
 			IMoInflAffixTemplate oldObj = TemplateRA;
-			IMoInflAffixTemplate newObj = val;
 			// Assigning the current value again is a no-op, so nothing is registered and the
 			// reference counts stay unchanged.
 			if (newObj == oldObj)
@@ -171,8 +170,6 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 		protected override void LoadFromDataStoreInternal(XElement root, LoadingServices loadingServices)
 		{
 			var objIdFactory = loadingServices.m_objIdFactory;
-			var wsf = loadingServices.m_wsf;
-			var tsf = loadingServices.m_tsf;
 			var uowService = loadingServices.m_uowService;
 
 			XElement rtElement;
@@ -359,7 +356,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			switch (flid)
 			{
 				case 5076002:
-					((IFdoList<IMoInflAffixSlotApp>)SlotAppsOS).Replace(start, numberToDelete, thingsToAdd);
+					SlotAppsOS.Replace(start, numberToDelete, thingsToAdd);
 					break;
 				default:
 					base.ReplaceInternal(flid, start, numberToDelete, thingsToAdd);
@@ -474,7 +471,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			// Only the referenced template is collected here; the owned slot apps are not
 			// referenced objects and are not added.
 			if (TemplateRA != null)
-				collector.Add((ICmObject)TemplateRA);
+				collector.Add(TemplateRA);
 			base.AddAllReferencedObjectsInternal(collector);
 		}
 	}

@@ -111,7 +111,7 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			switch (flid)
 			{
 				case NoteTags.kflidContent:
-					return Content as ITsMultiString;
+					return Content;
 				default:
 					return base.GetITsMultiStringPropertyInternal(flid);
 			}

@@ -247,12 +247,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			}
 		}
 
-		private void SetItemRA(ICmObject val, bool forDeleteObj)
+		private void SetItemRA(ICmObject objNew, bool forDeleteObj)
 		{
 			ICmObject objOld = this.ItemRA;
 			// Reading through ItemRA first turns a stored id into the real object, so the equality
 			// test below compares objects, never an id with an object.
-			ICmObject objNew = val;	// reasonable default; NOT objOld.
 				// Skip out if new and old are the same (including if they're both null).
 			if (objNew == objOld)
 				return;

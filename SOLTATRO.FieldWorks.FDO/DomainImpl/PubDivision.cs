@@ -56,14 +56,13 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_DifferentFirstHF; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_DifferentFirstHF;
 				// Setting the same value again returns early, so no change is registered with the
 				// unit of work.
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_DifferentFirstHF = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43001, oldValue, newValue);
+				m_DifferentFirstHF = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43001, oldValue, value);
 			}
 		}
 
@@ -73,12 +72,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_DifferentEvenHF; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_DifferentEvenHF;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_DifferentEvenHF = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43002, oldValue, newValue);
+				m_DifferentEvenHF = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43002, oldValue, value);
 			}
 		}
 
@@ -90,12 +88,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return (DivisionStartOption)m_StartAt; }
 			set
 			{
-				var newValue = value;
 				var oldValue = (DivisionStartOption)m_StartAt;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_StartAt = (int)newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43003, (int)oldValue, (int)newValue);
+				m_StartAt = (int)value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43003, (int)oldValue, (int)value);
 			}
 		}
 
@@ -206,12 +203,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_NumColumns; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_NumColumns;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_NumColumns = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43006, oldValue, newValue);
+				m_NumColumns = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 43006, oldValue, value);
 			}
 		}
 

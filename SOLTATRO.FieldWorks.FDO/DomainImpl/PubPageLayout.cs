@@ -107,12 +107,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_MarginTop; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_MarginTop;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_MarginTop = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44003, oldValue, newValue);
+				m_MarginTop = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44003, oldValue, value);
 			}
 		}
 
@@ -122,12 +121,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_MarginBottom; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_MarginBottom;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_MarginBottom = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44004, oldValue, newValue);
+				m_MarginBottom = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44004, oldValue, value);
 			}
 		}
 
@@ -137,12 +135,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_MarginInside; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_MarginInside;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_MarginInside = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44005, oldValue, newValue);
+				m_MarginInside = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44005, oldValue, value);
 			}
 		}
 
@@ -152,12 +149,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_MarginOutside; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_MarginOutside;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_MarginOutside = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44006, oldValue, newValue);
+				m_MarginOutside = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44006, oldValue, value);
 			}
 		}
 
@@ -167,12 +163,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_PosHeader; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_PosHeader;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_PosHeader = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44007, oldValue, newValue);
+				m_PosHeader = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44007, oldValue, value);
 			}
 		}
 
@@ -182,12 +177,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_PosFooter; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_PosFooter;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_PosFooter = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44008, oldValue, newValue);
+				m_PosFooter = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44008, oldValue, value);
 			}
 		}
 
@@ -200,12 +194,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_IsBuiltIn; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_IsBuiltIn;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_IsBuiltIn = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44010, oldValue, newValue);
+				m_IsBuiltIn = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44010, oldValue, value);
 			}
 		}
 
@@ -215,12 +208,11 @@ namespace SOLTATRO.FieldWorks.FDO.DomainImpl
 			get { return m_IsModified; }
 			set
 			{
-				var newValue = value;
 				var oldValue = m_IsModified;
-				if (newValue == oldValue)
+				if (value == oldValue)
 					return;
-				m_IsModified = newValue;
-				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44011, oldValue, newValue);
+				m_IsModified = value;
+				((IServiceLocatorInternal)m_cache.ServiceLocator).UnitOfWorkService.RegisterObjectAsModified(this, 44011, oldValue, value);
 			}
 		}
 
